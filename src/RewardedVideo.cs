@@ -1,0 +1,3 @@
+public class RewardedVideo {
+    public static string objectUnlocked;
+}
